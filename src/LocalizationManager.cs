@@ -48,12 +48,8 @@ public class LocalizationManager {
 		{  
 			if (_instance == null)  
 			{  
-				// The first access loads both resources, then forces the language to Chinese,
-				// overwriting any stored preference.
 				_instance = new LocalizationManager();  
-
-			PlayerPrefs.SetString("lang", chinese);
-				_instance.setLang(PlayerPrefs.GetString("lang"));
+				_instance.setLang(PlayerPrefs.GetString("lang", chinese));
 			}  
 
 			return _instance;  

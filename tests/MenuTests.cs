@@ -73,7 +73,7 @@ public class MenuTests
 	[Fact]
 	public void ConstantPassesCallsAndAnswers()
 	{
-		Menu();
+		AndroidJavaObject.calls.Clear();
 		AndroidJavaObject.answers["getStatus"] = 3;
 		AndroidJavaObject.answers["getOrder"] = false;
 		AndroidJavaObject.answers["getChannel"] = "store";

@@ -19,7 +19,7 @@ public class Constant : MonoBehaviour{
 	{
 		get
 		{
-			if(instance == null)
+			if((object)instance == null)
 			{
 				Debug.Log("Constant instance");
 				instance = new Constant ();

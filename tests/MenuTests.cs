@@ -78,6 +78,7 @@ public class MenuTests
 		AndroidJavaObject.answers["getOrder"] = false;
 		AndroidJavaObject.answers["getChannel"] = "store";
 		Constant constant = Constant.GetInstance;
+		Assert.Same(constant, Constant.GetInstance);
 		Assert.Equal(3, constant.getStatus());
 		Assert.False(constant.getOrder());
 		Assert.Equal("store", constant.getChannel());

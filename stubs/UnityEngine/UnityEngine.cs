@@ -8,10 +8,15 @@ using System.Reflection;
 
 namespace UnityEngine
 {
+#pragma warning disable CS0660, CS0661
 	public class Object
 	{
 		public string name;
-		public static implicit operator bool(Object o) { return o is not null; }
+		// As in the engine, a script made with new, never added to an object, compares equal to null.
+		protected virtual bool alive { get { return true; } }
+		public static bool operator ==(Object a, Object b) { return a is null || !a.alive ? b is null || !b.alive : ReferenceEquals(a, b); }
+		public static bool operator !=(Object a, Object b) { return !(a == b); }
+		public static implicit operator bool(Object o) { return o != null; }
 	}
 
 	public class GameObject : Object
@@ -38,6 +43,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
+		protected override bool alive { get { return gameObject is not null; } }
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 	}
 

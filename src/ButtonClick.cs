@@ -12,7 +12,7 @@ public class ButtonClick : MonoBehaviour {
 
 
 		// Any stored value other than "zh" or "en", including an empty one, switches to Chinese.
-		string lang=(PlayerPrefs.GetString("lang"));
+		string lang=PlayerPrefs.GetString("lang");
 		if (lang.Equals ("zh")) {
 			lang="en";
 		}

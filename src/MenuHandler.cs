@@ -24,10 +24,10 @@ public class MenuHandler : MonoBehaviour
     {
 
 		if (suo) 
-			suo.SetActive(PlayerPrefs.GetInt("Studio")==1?false:true);
+			suo.SetActive(PlayerPrefs.GetInt("Studio")!=1);
 
 		if(gift)
-			gift.SetActive(Constant.GetInstance.getReward() && PlayerPrefs.GetInt("Studio")!=1 ?true:false);
+			gift.SetActive(Constant.GetInstance.getReward() && PlayerPrefs.GetInt("Studio")!=1);
     }
 
     public void Play()

@@ -10,35 +10,33 @@ public class LocalizationManager {
 	private static LocalizationManager _instance;  
 	private const string chinese = "zh";
 	private const string english = "en";
-	public string language = "zh";
-	Dictionary<string,string> dic1;
-	Dictionary<string,string> dic2;
+	public string language = chinese;
+	Dictionary<string,string> chineseTexts;
+	Dictionary<string,string> englishTexts;
 
 	public LocalizationManager ()  
 	{  
-		dic1=new  Dictionary<string,string>();
-		dic2=new  Dictionary<string,string>();
+		chineseTexts=new  Dictionary<string,string>();
+		englishTexts=new  Dictionary<string,string>();
 		TextAsset cn_txt = Resources.Load<TextAsset> (chinese);
-		string cn_txt_str = cn_txt.text;
 		// Splitting only on '\n' keeps any trailing '\r' inside the value.
-		string[] cn_txt_str1 = cn_txt_str.Split ('\n');
-		foreach (var item in cn_txt_str1) {
+		string[] cn_lines = cn_txt.text.Split ('\n');
+		foreach (var item in cn_lines) {
 			if (string.IsNullOrEmpty (item))
 				continue;
 			string[] l = item.Split ('=');
 			// Each line splits at every '=', so a value containing '=' is cut short; a duplicate
 			// key throws, and a line without '=' throws on l[1].
-			dic1.Add (l [0], l [1]);
+			chineseTexts.Add (l [0], l [1]);
 		}
 
 		TextAsset en_txt = Resources.Load<TextAsset> (english);
-		string en_txt_str = en_txt.text;
-		string[] en_txt_str1 = en_txt_str.Split ('\n');
-		foreach (var item in en_txt_str1) {
+		string[] en_lines = en_txt.text.Split ('\n');
+		foreach (var item in en_lines) {
 			if (string.IsNullOrEmpty (item))
 				continue;
 			string[] l = item.Split ('=');
-			dic2.Add (l [0], l [1]);
+			englishTexts.Add (l [0], l [1]);
 		}
 	}  
 
@@ -63,19 +61,19 @@ public class LocalizationManager {
 	}
 	public string GetValue(string key){
 		if (language == chinese) {
-			if (!dic1.ContainsKey (key)) {
+			if (!chineseTexts.ContainsKey (key)) {
 				// A missing key returns null rather than throwing.
 				return null;
 			}
 			string output;
-			dic1.TryGetValue (key, out output);
+			chineseTexts.TryGetValue (key, out output);
 			return output;
 		} else {
-			if (!dic2.ContainsKey (key)) {
+			if (!englishTexts.ContainsKey (key)) {
 				return null;
 			}
 			string output;
-			dic2.TryGetValue (key, out output);
+			englishTexts.TryGetValue (key, out output);
 			return output;
 		}
 				
